@@ -1,0 +1,112 @@
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Json;
+using System.Text;
+using System.Windows.Forms;
+using TwitchRewardsSettings;
+using WebSocketSharp;
+using Xunit;
+
+namespace NorveZa.Tests
+{
+    public class MainWindowTests
+    {
+        private static WebSocket Listen(int port, BlockingCollection<string> received)
+        {
+            var client = new WebSocket("ws://localhost:" + port + "/");
+            client.OnMessage += (s, e) => received.Add(e.Data);
+            client.Connect();
+            return client;
+        }
+
+        [Fact]
+        public void StartRunsTheRelayOnTheSavedPortAndWritesThePortFile()
+        {
+            using (var work = new WorkFolder())
+            {
+                var port = work.SaveFreePort();
+                using (var form = new Form1())
+                {
+                    form.Show();
+                    Assert.Equal("var internalWebSocketPort = " + port + ";", File.ReadAllText(work.File("websocketport.js")));
+                    var received = new BlockingCollection<string>();
+                    var client = Listen(port, received);
+                    form.ws.Send("ping");
+                    Assert.True(received.TryTake(out var message, 5000));
+                    Assert.Equal("ping", message);
+                    client.Close();
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void TestThisRewardSendsTheDrawnLinesAsOneJsonArray()
+        {
+            using (var work = new WorkFolder())
+            {
+                var port = work.SaveFreePort();
+                var image = work.File("a.png");
+                File.WriteAllBytes(image, new byte[0]);
+                var text = new TwitchRewardLine() { TargetFile = "hello {name}" };
+                text.ExecType = TELType.Text;
+                var tesi = new TwitchExecSettingsInfo();
+                tesi.AddRewardLine(new TRTrigger("reward", "opt"), new List<TwitchRewardLine>()
+                {
+                    text,
+                    new TwitchRewardLine() { TargetFile = image },
+                    new TwitchRewardLine() { TargetFile = work.File("missing.mp3") },
+                });
+                tesi.Save();
+
+                using (var form = new Form1())
+                using (var viewer = new TE2ChatEventListViewer(form.tesi, form.ws, form))
+                {
+                    form.Show();
+                    var received = new BlockingCollection<string>();
+                    var client = Listen(port, received);
+                    var tree = Ui.Tree(viewer);
+                    Ui.Click(tree, tree.Nodes[0].Nodes[0].Nodes[0], "Test this reward on OBS");
+
+                    Assert.True(received.TryTake(out var json, 5000));
+                    var sent = (List<TwitchExecLine>)new DataContractJsonSerializer(typeof(List<TwitchExecLine>))
+                        .ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));
+                    Assert.Equal(new[] { "hello test", image }, sent.ConvertAll(l => l.TargetFile));
+                    Assert.Equal(new List<TELType>() { TELType.Text, TELType.Graphic }, sent.ConvertAll(l => l.ExecType));
+                    Assert.Equal("hello {name}", form.tesi.GetTwitchRewardLinesFromKey(new TRTrigger("reward", "opt"))[0].TargetFile);
+                    client.Close();
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PortChangeMovesTheRelayAndTheClient()
+        {
+            using (var work = new WorkFolder())
+            {
+                var oldPort = work.SaveFreePort();
+                using (var form = new Form1())
+                {
+                    form.Show();
+                    var newPort = WorkFolder.FreePort();
+                    form.ChangePort(newPort);
+
+                    Assert.Equal("var internalWebSocketPort = " + newPort + ";", File.ReadAllText(work.File("websocketport.js")));
+                    var saved = new WSSettingsInfo();
+                    saved.Load();
+                    Assert.Equal(newPort, saved.Port);
+                    var received = new BlockingCollection<string>();
+                    var client = Listen(newPort, received);
+                    form.ws.Send("moved");
+                    Assert.True(received.TryTake(out var message, 5000));
+                    Assert.Equal("moved", message);
+                    Assert.Equal(WebSocketState.Closed, Listen(oldPort, new BlockingCollection<string>()).ReadyState);
+                    client.Close();
+                    form.Close();
+                }
+            }
+        }
+    }
+}
