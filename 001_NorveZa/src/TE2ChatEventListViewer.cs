@@ -1440,7 +1440,7 @@ namespace NorveZa
             // The name is dropped from the lookup so that the same name can be created again
             // later.
             rewardTreeNodes.Remove(pTreeNodeText);
-            treeViewExecLine.Nodes.Remove(treeViewExecLine.SelectedNode);
+            treeViewExecLine.SelectedNode.Remove();
 
             TrySave();
         }
@@ -1466,7 +1466,7 @@ namespace NorveZa
             }
 
             commandTreeNodes.Remove(pTreeNodeText);
-            treeViewExecLine.Nodes.Remove(treeViewExecLine.SelectedNode);
+            treeViewExecLine.SelectedNode.Remove();
 
             TrySave();
         }
