@@ -1295,6 +1295,8 @@ namespace NorveZa
                 var line = copiedTELone.CopyAsReward();
 
                 me.TargetFile = line.TargetFile;
+                // Setting TargetFile detects the type from the file, so a text kind is set after it.
+                me.ExecType = line.ExecType;
                 me.Box = line.Box;
                 me.Tag = line.Tag;
                 me.Weight = line.Weight;
@@ -1345,6 +1347,7 @@ namespace NorveZa
                 var line = copiedTELone.CopyAsCommand();
 
                 me.TargetFile = line.TargetFile;
+                me.ExecType = line.ExecType;
                 me.Box = line.Box;
                 me.Tag = line.Tag;
                 me.Weight = line.Weight;
