@@ -12,17 +12,23 @@ namespace NorveZa.Tests
     /// </summary>
     public static class Dialogs
     {
+        static Dialogs()
+        {
+            // As Program.Main does: the browser control throws when it paints without WebView2.
+            Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception.Message);
+        }
+
         public static void Answer(Action action, params Func<Form, bool>[] answers)
         {
-            // An answer may open a dialog of its own, so the next answer is taken before one runs.
             var next = 0;
+            var busy = false;
             var watch = System.Diagnostics.Stopwatch.StartNew();
             using (var timer = new Timer() { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (dialog == null)
+                    if (dialog == null || busy)
                         return;
                     if (watch.Elapsed.TotalSeconds > 20)
                     {
@@ -31,9 +37,16 @@ namespace NorveZa.Tests
                     }
                     if (next >= answers.Length)
                         return;
+                    // The answer runs after this tick, so a dialog that it opens gets the next
+                    // answer from later ticks.
+                    busy = true;
                     var i = next++;
-                    if (!answers[i](dialog) && next == i + 1)
-                        next = i;
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        busy = false;
+                        if (!answers[i](dialog) && next == i + 1)
+                            next = i;
+                    }));
                 };
                 timer.Start();
                 action();

@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Windows.Forms;
@@ -91,7 +92,9 @@ namespace NorveZa.Tests
                 {
                     form.Show();
                     var newPort = WorkFolder.FreePort();
-                    form.ChangePort(newPort);
+                    Ui.Menu(form, "WebSocket port", Dialogs.Fill("Cancel", ("numericUpDownWSPort", newPort)));
+                    Assert.Equal("var internalWebSocketPort = " + oldPort + ";", File.ReadAllText(work.File("websocketport.js")));
+                    Ui.Menu(form, "WebSocket port", Dialogs.Fill("OK", ("numericUpDownWSPort", newPort)));
 
                     Assert.Equal("var internalWebSocketPort = " + newPort + ";", File.ReadAllText(work.File("websocketport.js")));
                     var saved = new WSSettingsInfo();
@@ -107,6 +110,57 @@ namespace NorveZa.Tests
                     form.Close();
                 }
             }
+        }
+        [Fact]
+        public void NewDefaultCoolTimesAreSavedAndTakenByTheNextMedia()
+        {
+            Ui.WithViewer(tesi => tesi.AddRewardLine("r", new List<TwitchRewardLine>()), (work, form, viewer, tree) =>
+            {
+                Ui.Menu(form, "Default cooltimes", Dialogs.Fill("OK", ("TE2DCTSFNUDGlobalCT", 45), ("TE2DCTSFNUDUserCT", 90)));
+                Ui.Menu(form, "Default cooltimes", Dialogs.Fill("Cancel", ("TE2DCTSFNUDGlobalCT", 1)));
+                Assert.Equal((45m, 90m), (Ui.Saved().DefaultGlobalCoolTime, Ui.Saved().DefaultUserCoolTime));
+
+                Ui.Click(tree, tree.Nodes[0].Nodes[0].Nodes[0], "Add media");
+                var line = Ui.Saved().GetTwitchRewardLinesFromKey(new TRTrigger("r")).Single();
+                Assert.Equal((45m, 90m), (line.GlobalCoolTime, line.UserCoolTime));
+            });
+        }
+
+        [Fact]
+        public void TokenSetInTwitchAuthIsInTheAccountFileAfterARestart()
+        {
+            using (var work = new WorkFolder())
+            {
+                work.SaveFreePort();
+                using (var form = new Form1())
+                {
+                    form.Show();
+                    Ui.Menu(form, "Twitch auth",
+                        Dialogs.Click("OK"),
+                        Dialogs.Fill("set token", ("TATextBoxInputID", "mychannel"), ("TATextBoxOAuthToken", "abc123")),
+                        Dialogs.Click("OK"),
+                        f => { f.Close(); return true; });
+                    form.Close();
+                }
+                using (var form = new Form1())
+                {
+                    Assert.Equal(("mychannel", "abc123"), (form.tai.tdata.channelId, form.tai.tdata.twitchAuth));
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void RewardsFromTheRewardsPageBecomeRewardKeys()
+        {
+            Ui.WithViewer(tesi => tesi.AddRewardLine(new TRTrigger("old", "opt"), new List<TwitchRewardLine>()), (work, form, viewer, tree) =>
+            {
+                Ui.Menu(form, "Twitch rewards",
+                    Dialogs.Click("OK"),
+                    f => { new JsToCs((TE2GetTwitchRewards)f).RecieveList(new object[] { "new", "old", "new" }); return true; },
+                    Dialogs.Click("OK"));
+                Assert.Equal(new[] { new TRTrigger("old", "opt"), new TRTrigger("new"), new TRTrigger("old") }, Ui.Saved().RewardKeys());
+            });
         }
     }
 }
