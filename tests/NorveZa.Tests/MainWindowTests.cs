@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
@@ -67,6 +68,8 @@ namespace NorveZa.Tests
                     form.Show();
                     var received = new BlockingCollection<string>();
                     var client = Listen(port, received);
+                    var other = new BlockingCollection<string>();
+                    var otherClient = Listen(port, other);
                     var tree = Ui.Tree(viewer);
                     Ui.Click(tree, tree.Nodes[0].Nodes[0].Nodes[0], "Test this reward on OBS");
 
@@ -76,6 +79,9 @@ namespace NorveZa.Tests
                     Assert.Equal(new[] { "hello test", image }, sent.ConvertAll(l => l.TargetFile));
                     Assert.Equal(new List<TELType>() { TELType.Text, TELType.Graphic }, sent.ConvertAll(l => l.ExecType));
                     Assert.Equal("hello {name}", form.tesi.GetTwitchRewardLinesFromKey(new TRTrigger("reward", "opt"))[0].TargetFile);
+                    Assert.True(other.TryTake(out var copy, 5000));
+                    Assert.Equal(json, copy);
+                    otherClient.Close();
                     client.Close();
                     form.Close();
                 }
@@ -161,6 +167,20 @@ namespace NorveZa.Tests
                     Dialogs.Click("OK"));
                 Assert.Equal(new[] { new TRTrigger("old", "opt"), new TRTrigger("new"), new TRTrigger("old") }, Ui.Saved().RewardKeys());
             });
+        }
+        [Fact]
+        public void OnlyTheSignInRedirectGivesAnAccessToken()
+        {
+            using (var work = new WorkFolder())
+            using (var auth = new TE2TwitchAuth(new TwitchAccount.TwitchAccountInfo(), work.File("twitchaccount.xml")))
+            {
+                var search = typeof(TE2TwitchAuth).GetMethod("SearchAccessKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Func<string, object> token = url => search.Invoke(auth, new object[] { url });
+                Assert.Equal("abc123", token("https://twitchapps.com/TokenGen/#scope=chat%3Aread&access_token=abc123&token_type=bearer"));
+                Assert.Equal("", token("https://twitchapps.com/tokengen/"));
+                Assert.Equal("", token("https://twitchapps.com/tokengen/#error=access_denied"));
+                Assert.Equal("", token("https://example.com/tokengen/#access_token=abc123"));
+            }
         }
     }
 }
