@@ -73,7 +73,7 @@ namespace NorveZa
         /// Saves the new port, rewrites the overlay's port file and moves the relay and the client
         /// to it.
         /// </summary>
-        internal void ChangePort(int port)
+        private void ChangePort(int port)
         {
             wssi.Port = port;
             wssi.Save();
