@@ -593,9 +593,11 @@ namespace NorveZa
             }
             else
             {
-                // Non-media types (text, chat, OBS actions) only hide the preview controls. The
-                // player itself is not closed in this path.
+                // Non-media types (text, chat, OBS actions) hide the preview controls and stop and
+                // hide the player, so a sound or movie preview does not go on playing.
                 pictureBoxPreview.Visible = false;
+                axwmp.Visible = false;
+                axwmp.close();
                 if (buttonAudioPreview != null)
                     buttonAudioPreview.Visible = false;
                 if (buttonAudioStop != null)
@@ -1591,8 +1593,8 @@ namespace NorveZa
                 return;
 
             string data;
-            // Index 0 means a file. The path must exist, or nothing is saved. For a file, ExecType
-            // is not changed here and keeps its stored value.
+            // Index 0 means a file. The path must exist, or nothing is saved. For a file, setting
+            // TargetFile sets ExecType from the file's extension.
             if (comboBoxExecType.SelectedIndex == 0)
             {
                 data = labelFileSelect.Text;

@@ -128,6 +128,12 @@ namespace NorveZa.Tests
                 save.PerformClick();
                 line = Ui.Saved().GetTwitchCommandLinesFromKey(new TRTrigger("c")).Single();
                 Assert.Equal(("Scene 2", TELType.OBSScene), (line.TargetFile, line.ExecType));
+
+                Ui.Find<ComboBox>(viewer, "comboBoxExecType").SelectedIndex = 0;
+                Ui.Find<Label>(viewer, "labelFileSelect").Text = clip;
+                save.PerformClick();
+                line = Ui.Saved().GetTwitchCommandLinesFromKey(new TRTrigger("c")).Single();
+                Assert.Equal((clip, TELType.Movie), (line.TargetFile, line.ExecType));
             });
         }
 
