@@ -28,18 +28,19 @@ namespace NorveZa
         {
             if(this.axwmp != null)
             {
+                string path = this.filePath;
                 try
                 {
                     // The path is resolved against the current working directory, so a relative
                     // path can point somewhere else if that directory changes.
-                    this.axwmp.URL = Path.GetFullPath(this.filePath);
+                    this.axwmp.URL = path = Path.GetFullPath(this.filePath);
                     this.axwmp.Ctlcontrols.play();
                 }
                 catch (Exception ex)
                 {
-                    // Errors from loading or playing are shown with the full path instead of being
-                    // thrown out of the click handler.
-                    MessageBox.Show(Path.GetFullPath(this.filePath) + "\n" + ex.Message);
+                    // Errors from resolving, loading or playing are shown with the path (the full
+                    // path once it is resolved) instead of being thrown out of the click handler.
+                    MessageBox.Show(path + "\n" + ex.Message);
                 }
             }
         }
