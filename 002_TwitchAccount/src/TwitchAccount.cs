@@ -38,7 +38,8 @@ namespace TwitchAccount
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(TwitchAccountInfoData));
-                StreamReader sr = new StreamReader(filename, new UTF8Encoding(false));
+                // Closed on leaving the block, also when deserialization throws.
+                using StreamReader sr = new StreamReader(filename, new UTF8Encoding(false));
                 XmlReaderSettings settings = new XmlReaderSettings();
                 // A DOCTYPE in the file raises an error instead of being processed, and with no
                 // resolver no external resource is fetched while reading.
