@@ -33,7 +33,8 @@ namespace NorveZa
                 {
                     // The path is resolved against the current working directory, so a relative
                     // path can point somewhere else if that directory changes.
-                    this.axwmp.URL = path = Path.GetFullPath(this.filePath);
+                    path = Path.GetFullPath(this.filePath);
+                    this.axwmp.URL = path;
                     this.axwmp.Ctlcontrols.play();
                 }
                 catch (Exception ex)

@@ -73,11 +73,6 @@ namespace TwitchRewardsSettings
 
         public TwitchExecSettingsInfo() { }
 
-        public TwitchExecSettingsInfo(string file)
-        {
-            savefile = file;
-        }
-
         public decimal DefaultGlobalCoolTime
         {
             get { return tes.DefaultGlobalCoolTime; }
