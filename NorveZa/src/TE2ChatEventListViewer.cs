@@ -612,9 +612,7 @@ namespace NorveZa
                 return;
             }
 
-            var str = new TE2TreeViewAddOptionalText()
-            {
-            };
+            var str = new TE2TreeViewAddOptionalText();
             str.StartPosition = FormStartPosition.CenterParent;
             str.ShowDialog();
             string trName = str.KeyText;
@@ -657,9 +655,7 @@ namespace NorveZa
                 return;
             }
 
-            var str = new TE2TreeViewAddOptionalText()
-            {
-            };
+            var str = new TE2TreeViewAddOptionalText();
             str.StartPosition = FormStartPosition.CenterParent;
             str.ShowDialog();
             string trName = str.KeyText;
@@ -1248,7 +1244,7 @@ namespace NorveZa
 
             // A snapshot is stored, so edits made to this media after copying do not change what
             // gets pasted.
-            copiedTELone = ((TwitchExecLine)me.TEL).Copy();
+            copiedTELone = me.TEL.Copy();
             MessageBox.Show(T._("Copied this media"));
         }
 
@@ -1261,7 +1257,7 @@ namespace NorveZa
 
             var me = (TreeNodeWithTriggerData<TwitchCommandLine>)treeViewExecLine.SelectedNode;
 
-            copiedTELone = ((TwitchExecLine)me.TEL).Copy();
+            copiedTELone = me.TEL.Copy();
             MessageBox.Show(T._("Copied this media"));
         }
 
@@ -1293,7 +1289,7 @@ namespace NorveZa
                 // The existing object is updated field by field, so the tree node and the settings
                 // list keep pointing at the same instance. Only the fields listed below are taken
                 // from the clipboard.
-                var me = (TwitchExecLine)((TreeNodeWithTriggerData<TwitchRewardLine>)treeViewExecLine.SelectedNode).TEL;
+                var me = ((TreeNodeWithTriggerData<TwitchRewardLine>)treeViewExecLine.SelectedNode).TEL;
                 var line = copiedTELone.CopyAsReward();
 
                 me.TargetFile = line.TargetFile;
@@ -1345,7 +1341,7 @@ namespace NorveZa
                 ) == DialogResult.Yes
             )
             {
-                var me = (TwitchExecLine)((TreeNodeWithTriggerData<TwitchCommandLine>)treeViewExecLine.SelectedNode).TEL;
+                var me = ((TreeNodeWithTriggerData<TwitchCommandLine>)treeViewExecLine.SelectedNode).TEL;
                 var line = copiedTELone.CopyAsCommand();
 
                 me.TargetFile = line.TargetFile;
@@ -1378,9 +1374,7 @@ namespace NorveZa
             }
 
             // The dialog is opened in command mode through its bool argument.
-            var str = new TE2TreeViewAddOptionalText(true)
-            {
-            };
+            var str = new TE2TreeViewAddOptionalText(true);
             str.StartPosition = FormStartPosition.CenterParent;
             str.ShowDialog();
             string trName = str.KeyText;
@@ -1586,9 +1580,9 @@ namespace NorveZa
         {
             TwitchExecLine me;
             if (treeViewExecLine.SelectedNode is TreeNodeWithTriggerData<TwitchRewardLine>)
-                me = (TwitchExecLine)((TreeNodeWithTriggerData<TwitchRewardLine>)treeViewExecLine.SelectedNode).TEL;
+                me = ((TreeNodeWithTriggerData<TwitchRewardLine>)treeViewExecLine.SelectedNode).TEL;
             else if (treeViewExecLine.SelectedNode is TreeNodeWithTriggerData<TwitchCommandLine>)
-                me = (TwitchExecLine)((TreeNodeWithTriggerData<TwitchCommandLine>)treeViewExecLine.SelectedNode).TEL;
+                me = ((TreeNodeWithTriggerData<TwitchCommandLine>)treeViewExecLine.SelectedNode).TEL;
             else
                 return;
 
@@ -1641,7 +1635,7 @@ namespace NorveZa
             me.MediaVolume        = numericUpDownPositionVolume.Value;
             me.Delay              = numericUpDownDelay.Value;
             me.Duration           = numericUpDownDuration.Value;
-            me.AutoStop           = checkBoxAutoStop.Checked ? true : false;
+            me.AutoStop           = checkBoxAutoStop.Checked;
             me.GlobalCoolTime     = numericUpDownCoolTimeGlobal.Value;
             me.UserCoolTime       = numericUpDownCoolTimeUser.Value;
             // A new authorities object is built from the five checkboxes, in the order
@@ -1818,9 +1812,7 @@ namespace NorveZa
             // The bool argument chooses the dialog mode: true for the millisecond fields (delay,
             // duration), false for the second-based cooldowns. The value is written back only when
             // the dialog was not cancelled.
-            using (var dtf = new TE2Decimal2Time(numericUpDownDelay.Value, true)
-            {
-            })
+            using (var dtf = new TE2Decimal2Time(numericUpDownDelay.Value, true))
             {
                 dtf.StartPosition = FormStartPosition.CenterParent;
                 dtf.ShowDialog();
@@ -1833,9 +1825,7 @@ namespace NorveZa
 
         private void TE2CELVButtonDuration_Click(object sender, EventArgs e)
         {
-            using (var dtf = new TE2Decimal2Time(numericUpDownDuration.Value, true)
-            {
-            })
+            using (var dtf = new TE2Decimal2Time(numericUpDownDuration.Value, true))
             {
                 dtf.StartPosition = FormStartPosition.CenterParent;
                 dtf.ShowDialog();
@@ -1848,9 +1838,7 @@ namespace NorveZa
 
         private void TE2CELVButtonGlobalCT_Click(object sender, EventArgs e)
         {
-            using (var dtf = new TE2Decimal2Time(numericUpDownCoolTimeGlobal.Value, false)
-            {
-            })
+            using (var dtf = new TE2Decimal2Time(numericUpDownCoolTimeGlobal.Value, false))
             {
                 dtf.StartPosition = FormStartPosition.CenterParent;
                 dtf.ShowDialog();
@@ -1863,9 +1851,7 @@ namespace NorveZa
 
         private void TE2CELVButtonUserCT_Click(object sender, EventArgs e)
         {
-            using (var dtf = new TE2Decimal2Time(numericUpDownCoolTimeUser.Value, false)
-            {
-            })
+            using (var dtf = new TE2Decimal2Time(numericUpDownCoolTimeUser.Value, false))
             {
                 dtf.StartPosition = FormStartPosition.CenterParent;
                 dtf.ShowDialog();

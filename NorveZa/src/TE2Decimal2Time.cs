@@ -33,7 +33,7 @@ namespace NorveZa
             this.InitializeComponent();
             // In millisecond mode the value becomes whole seconds, dropping the remainder. For
             // example, 90500 becomes 90.
-            if (ism) this.SecData = (decimal)((int)(this.SecData / 1000));
+            if (ism) this.SecData = (int)(this.SecData / 1000);
             int hour, min, sec;
             // Example: 3725 s gives sec 5, then min 62, then hour 1 and min 2.
             sec = (int)(this.SecData % 60);
@@ -48,9 +48,9 @@ namespace NorveZa
                 min = 59;
                 sec = 59;
             }
-            this.TE2D2TNUDHour.Value = (decimal)hour;
-            this.TE2D2TNUDMinute.Value = (decimal)min;
-            this.TE2D2TNUDSecond.Value = (decimal)sec;
+            this.TE2D2TNUDHour.Value = hour;
+            this.TE2D2TNUDMinute.Value = min;
+            this.TE2D2TNUDSecond.Value = sec;
         }
 
         private void TE2Decimal2Time_Load(object sender, EventArgs e)
