@@ -15,7 +15,7 @@ namespace NorveZa
 {
     public class TE2ChatEventListViewer : Form
     {
-        private Form1 p;
+        private Form1 mainForm;
         private TwitchExecSettingsInfo tesi;
 
         private TreeNode topTreeNodeReward, topTreeNodeCommand;
@@ -35,7 +35,7 @@ namespace NorveZa
 
         private ButtonWithAudioFilePath buttonAudioPreview    = null;
         private ButtonWithAudioStop buttonAudioStop    = null;
-        private System.Timers.Timer atimer = null;
+        private System.Timers.Timer fileSavedTimer = null;
 
         private string noOptionalText = T._p("chat list treeview node", "<no optional text>");
         private string exePath  = System.Reflection.Assembly.GetEntryAssembly().Location;
@@ -107,7 +107,7 @@ namespace NorveZa
         {
             ws = ws2;
             tesi = tesi2;
-            p = parent;
+            mainForm = parent;
 
             InitializeComponent();
             // The editing panel stays disabled until a media node is selected. AfterSelect enables
@@ -612,11 +612,11 @@ namespace NorveZa
                 return;
             }
 
-            var str = new TE2TreeViewAddOptionalText();
-            str.StartPosition = FormStartPosition.CenterParent;
-            str.ShowDialog();
-            string trName = str.KeyText;
-            str.Dispose();
+            var dialog = new TE2TreeViewAddOptionalText();
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.ShowDialog();
+            string trName = dialog.KeyText;
+            dialog.Dispose();
 
             // An empty name, or one equal to the placeholder label, is refused. The placeholder
             // stands for the empty key, so allowing it as a real name would make two different
@@ -655,11 +655,11 @@ namespace NorveZa
                 return;
             }
 
-            var str = new TE2TreeViewAddOptionalText();
-            str.StartPosition = FormStartPosition.CenterParent;
-            str.ShowDialog();
-            string trName = str.KeyText;
-            str.Dispose();
+            var dialog = new TE2TreeViewAddOptionalText();
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.ShowDialog();
+            string trName = dialog.KeyText;
+            dialog.Dispose();
 
             if (trName == "" || trName == noOptionalText)
                 return;
@@ -802,7 +802,7 @@ namespace NorveZa
                             // Text lines get their name placeholders filled with a fixed test
                             // viewer "test" / "_testtwitchid", so the overlay shows a realistic
                             // message.
-                            copiedLine.TargetFile = p.TwitchChatWaitList_ReplaceName(copiedLine.TargetFile, new NameWithTwitchId("test", "_testtwitchid"));
+                            copiedLine.TargetFile = mainForm.TwitchChatWaitList_ReplaceName(copiedLine.TargetFile, new NameWithTwitchId("test", "_testtwitchid"));
                             copiedLine.ExecType = TELType.Text;
                             break;
                         case TELType.Graphic:
@@ -819,7 +819,7 @@ namespace NorveZa
                     // The parent form expands the copied line into the list to be sent. "test"
                     // stands in for the user input, and the optional text is passed as the chat
                     // text.
-                    p.TwitchLine_AddList(tels, copiedLine, tr, "test", tr.triggerText, new NameWithTwitchId("test", "_testtwitchid"));
+                    mainForm.TwitchLine_AddList(tels, copiedLine, tr, "test", tr.triggerText, new NameWithTwitchId("test", "_testtwitchid"));
                 }
 
                 // Nothing is sent when every line was skipped or none were produced.
@@ -856,7 +856,7 @@ namespace NorveZa
                     switch (copiedLine.type)
                     {
                         case TELType.Text:
-                            copiedLine.TargetFile = p.TwitchChatWaitList_ReplaceName(copiedLine.TargetFile, new NameWithTwitchId("test", "_testtwitchid"));
+                            copiedLine.TargetFile = mainForm.TwitchChatWaitList_ReplaceName(copiedLine.TargetFile, new NameWithTwitchId("test", "_testtwitchid"));
                             copiedLine.ExecType = TELType.Text;
                             break;
                         case TELType.Graphic:
@@ -867,7 +867,7 @@ namespace NorveZa
                                 continue;
                             break;
                     }
-                    p.TwitchLine_AddList(tels, copiedLine, tr, "test", tr.triggerText, new NameWithTwitchId("test", "_testtwitchid"));
+                    mainForm.TwitchLine_AddList(tels, copiedLine, tr, "test", tr.triggerText, new NameWithTwitchId("test", "_testtwitchid"));
                 }
 
                 if (tels.Count > 0)
@@ -1374,11 +1374,11 @@ namespace NorveZa
             }
 
             // The dialog is opened in command mode through its bool argument.
-            var str = new TE2TreeViewAddOptionalText(true);
-            str.StartPosition = FormStartPosition.CenterParent;
-            str.ShowDialog();
-            string trName = str.KeyText;
-            str.Dispose();
+            var dialog = new TE2TreeViewAddOptionalText(true);
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.ShowDialog();
+            string trName = dialog.KeyText;
+            dialog.Dispose();
 
             // One leading "!" is stripped, so "!hello" is stored as "hello". A lone "!" becomes ""
             // and is rejected below.
@@ -1666,32 +1666,30 @@ namespace NorveZa
             labelFileSaved.Text = T._("File Saved");
             // A timer is created only when none is pending. Saving again within the 1.5 seconds
             // updates the text but does not restart the countdown.
-            if (atimer == null)
+            if (fileSavedTimer == null)
             {
-                atimer = new System.Timers.Timer(1500);
-                atimer.Elapsed += Atimer_Elapsed;
+                fileSavedTimer = new System.Timers.Timer(1500);
+                fileSavedTimer.Elapsed += FileSavedTimer_Elapsed;
                 // AutoReset is off, so the timer fires once, after 1500 ms.
-                atimer.AutoReset = false;
-                atimer.Start();
+                fileSavedTimer.AutoReset = false;
+                fileSavedTimer.Start();
             }
         }
 
-        private void Atimer_Elapsed(object sender, ElapsedEventArgs e)
+        private void FileSavedTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             // Elapsed is raised on a thread-pool thread. The label and the timer are handled on
             // the UI thread through Invoke.
-            Invoke(new atimerMessager(HideFileSaveSuccessedMessage));
+            Invoke(new MethodInvoker(HideFileSaveSuccessedMessage));
         }
-
-        private delegate void atimerMessager();
 
         private void HideFileSaveSuccessedMessage()
         {
             // The timer is disposed and set back to null, so the next save can create a fresh one.
             labelFileSaved.Text = "";
-            atimer.Stop();
-            atimer.Dispose();
-            atimer = null;
+            fileSavedTimer.Stop();
+            fileSavedTimer.Dispose();
+            fileSavedTimer = null;
         }
 
         private void ButtonFileSelect_Click(object sender, EventArgs e)

@@ -119,14 +119,14 @@ namespace NorveZa
     [ComVisible(true)]
     public class JsToCs
     {
-        TE2GetTwitchRewards fm;
-        public JsToCs(TE2GetTwitchRewards MF)
+        TE2GetTwitchRewards form;
+        public JsToCs(TE2GetTwitchRewards form)
         {
-            fm = MF;
+            this.form = form;
         }
         public void RecieveList(object[] rewards)
         {
-            fm.AssignRewardsList(rewards);
+            form.AssignRewardsList(rewards);
         }
     }
 }

@@ -7,14 +7,14 @@ namespace NorveZa
 {
 	public partial class TE2TwitchAuth : Form
 	{
-		TwitchAccount.TwitchAccountInfo tAI1;
+		TwitchAccount.TwitchAccountInfo tai;
 		string twitchAuthFile = "";
 		private const string TGEN_URL = "https://twitchapps.com/tokengen/";
 		private const string TWITCH_AUTH_URL = "https://id.twitch.tv/oauth2/authorize";
 		private const string TAUTH_SCOPE = "channel:manage:redemptions channel:read:redemptions user:read:email chat:edit chat:read channel:moderate";
 		public TE2TwitchAuth(TwitchAccount.TwitchAccountInfo tai, string filename)
 		{
-			tAI1 = tai;
+			this.tai = tai;
 			twitchAuthFile = filename;
 			InitializeComponent();
 			if (tai.tdata.channelId != null && tai.tdata.channelId != "")
@@ -33,7 +33,7 @@ namespace NorveZa
 		{
 			this.Text = T._("Twitch Auther");
 			SetInputIdField();
-			SetInputOAuthFiled();
+			SetInputOAuthField();
 			// Failures here only show a message box. The form stays open with a browser that may
 			// not be ready.
 			InitializeWebView2();
@@ -57,7 +57,7 @@ namespace NorveZa
 			this.TAButtonInputID.Text = T._("auth Twitch");
 		}
 
-		private void SetInputOAuthFiled()
+		private void SetInputOAuthField()
 		{
 			this.TALabelOAuthToken.Text = T._("oauth token: ");
 			this.TAButtonOAuthToken.Text = T._("set token");
@@ -70,7 +70,7 @@ namespace NorveZa
 			{
 				// The redirect_uri here has to stay equal to TGEN_URL, or SearchAccessKey will
 				// never recognise the page the sign-in lands on.
-				var uri = new Uri("https://id.twitch.tv/oauth2/authorize?response_type=token&client_id=" + tAI1.tdata.clientId + "&redirect_uri=https://twitchapps.com/tokengen/&scope=" + Uri.EscapeDataString(TAUTH_SCOPE));
+				var uri = new Uri("https://id.twitch.tv/oauth2/authorize?response_type=token&client_id=" + tai.tdata.clientId + "&redirect_uri=https://twitchapps.com/tokengen/&scope=" + Uri.EscapeDataString(TAUTH_SCOPE));
 				TAWV2.Source = uri;
 			}
 		}
@@ -86,9 +86,9 @@ namespace NorveZa
 		/// </summary>
 		private void TAOAuthSave()
 		{
-			tAI1.tdata.channelId = this.TATextBoxInputID.Text;
-			tAI1.tdata.twitchAuth = this.TATextBoxOAuthToken.Text;
-			tAI1.Save(twitchAuthFile);
+			tai.tdata.channelId = this.TATextBoxInputID.Text;
+			tai.tdata.twitchAuth = this.TATextBoxOAuthToken.Text;
+			tai.Save(twitchAuthFile);
 			MessageBox.Show(T._("OAuth token saved."));
 		}
 
@@ -102,10 +102,10 @@ namespace NorveZa
 			{
 				if (this.TAWV2.CoreWebView2 != null)
 				{
-					string ss = SearchAccessKey(TAWV2.Source.ToString());
-					if (ss != "")
+					string token = SearchAccessKey(TAWV2.Source.ToString());
+					if (token != "")
 					{
-						TATextBoxOAuthToken.Text = ss;
+						TATextBoxOAuthToken.Text = token;
 						MessageBox.Show(T._("getting token is completed."));
 						TAOAuthSave();
 						Close();
@@ -124,14 +124,14 @@ namespace NorveZa
 
 		private string SearchAccessKey(string url)
 		{
-			string[] s1 = url.Split('#');
-			if (s1[0].ToLower() == TGEN_URL.ToLower() && s1.Length > 1)
+			string[] urlAndFragment = url.Split('#');
+			if (urlAndFragment[0].ToLower() == TGEN_URL.ToLower() && urlAndFragment.Length > 1)
 			{
-				string[] s2 = s1[1].Split('&');
-				foreach (string s3 in s2)
+				string[] parameters = urlAndFragment[1].Split('&');
+				foreach (string parameter in parameters)
 				{
-					string[] s4 = s3.Split('=');
-					if (s4[0] == "access_token") return s4[1];
+					string[] nameAndValue = parameter.Split('=');
+					if (nameAndValue[0] == "access_token") return nameAndValue[1];
 				}
 			}
 			return "";

@@ -126,9 +126,9 @@ namespace NorveZa
 
 			try
 			{
-				DataContractSerializer sr = new DataContractSerializer(typeof(WSSettings));
+				DataContractSerializer serializer = new DataContractSerializer(typeof(WSSettings));
 				xr = System.Xml.XmlReader.Create(filename);
-				wsset = (WSSettings)sr.ReadObject(xr);
+				wsset = (WSSettings)serializer.ReadObject(xr);
 				xr.Close();
 				savefile = filename;
 				return true;
@@ -158,13 +158,13 @@ namespace NorveZa
 
 			try
 			{
-				DataContractSerializer sw = new DataContractSerializer(typeof(WSSettings));
+				DataContractSerializer serializer = new DataContractSerializer(typeof(WSSettings));
 				XmlWriterSettings xs
 				= new XmlWriterSettings();
 				// Writes UTF-8 without a byte order mark.
 				xs.Encoding = new UTF8Encoding(false);
 				xw = XmlWriter.Create(filename, xs);
-				sw.WriteObject(xw, wsset);
+				serializer.WriteObject(xw, wsset);
 				xw.Close();
 				return;
 			}
