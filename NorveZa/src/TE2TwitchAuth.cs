@@ -68,9 +68,8 @@ namespace NorveZa
 		{
 			if (this.TATextBoxInputID.Text != "")
 			{
-				// The redirect_uri here has to stay equal to TGEN_URL, or SearchAccessKey will
-				// never recognise the page the sign-in lands on.
-				var uri = new Uri("https://id.twitch.tv/oauth2/authorize?response_type=token&client_id=" + tai.tdata.clientId + "&redirect_uri=https://twitchapps.com/tokengen/&scope=" + Uri.EscapeDataString(TAUTH_SCOPE));
+				// The sign-in lands on TGEN_URL, the page SearchAccessKey recognises.
+				var uri = new Uri(TWITCH_AUTH_URL + "?response_type=token&client_id=" + tai.tdata.clientId + "&redirect_uri=" + TGEN_URL + "&scope=" + Uri.EscapeDataString(TAUTH_SCOPE));
 				TAWV2.Source = uri;
 			}
 		}
