@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using TwitchRewardsSettings;
 using WebSocketSharp;
@@ -16,9 +17,24 @@ namespace NorveZa.Tests
     {
         private static WebSocket Listen(int port, BlockingCollection<string> received)
         {
+            var probe = "listening " + Guid.NewGuid();
+            var registered = new ManualResetEventSlim();
             var client = new WebSocket("ws://localhost:" + port + "/");
-            client.OnMessage += (s, e) => received.Add(e.Data);
+            client.OnMessage += (s, e) =>
+            {
+                if (e.Data == probe)
+                    registered.Set();
+                else if (!e.Data.StartsWith("listening "))
+                    received.Add(e.Data);
+            };
             client.Connect();
+            // The relay adds a client to its sessions just after the handshake; the client's own
+            // probe coming back shows that broadcasts reach it.
+            if (client.ReadyState == WebSocketState.Open)
+            {
+                client.Send(probe);
+                registered.Wait(5000);
+            }
             return client;
         }
 
