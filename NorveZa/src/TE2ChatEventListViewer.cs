@@ -540,9 +540,9 @@ namespace NorveZa
             var fileType = TwitchExecLine.AutoDetectFileType(file);
             if (fileType == TELType.Graphic)
             {
-                // ImageLocation loads from the path. The Image it produces is what the reset above
-                // disposes the next time.
-                pictureBoxPreview.ImageLocation = file;
+                // Load reads the path at once, so the Image it produces, never the picture box's
+                // shared loading picture, is what the reset above disposes the next time.
+                pictureBoxPreview.Load(file);
                 pictureBoxPreview.Visible = true;
             }
             else if (fileType == TELType.Music)

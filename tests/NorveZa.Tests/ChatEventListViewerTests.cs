@@ -199,6 +199,9 @@ namespace NorveZa.Tests
                 tree.SelectedNode = media[2];
                 Assert.Empty(Ui.Find<GroupBox>(viewer, "groupBoxPreview").Controls.OfType<Button>());
                 Assert.Equal(("c.mp4", "mini", false, true), (player.URL, player.uiMode, player.settings.autoStart, player.Visible));
+
+                tree.SelectedNode = media[0];
+                Assert.Equal((2, 2), (picture.Image.Width, picture.Image.Height));
             });
         }
 
